@@ -67,7 +67,7 @@ namespace IdentificacaoDigital
                 // Only the disk serial is trimmed and upper-cased. A null serial throws into the
                 // catch, while the first two values concatenate as empty when null.
                 string[] Informa = {
-                    Varrer("Win32_LogicalDisk",1),Varrer("Win32_ComputerSystem",2),Varrer("Win32_DiskDrive",3).Trim().ToUpper()
+                    Varrer("Win32_LogicalDisk",1),Varrer("Win32_ComputerSystemProduct",2),Varrer("Win32_DiskDrive",3).Trim().ToUpper()
                 };
 
                 // Each character adds (char code minus 48) times a weight, so digits count 0 to 9.

@@ -74,6 +74,9 @@ namespace IdentificacaoDigital.Tests {
             // The volume serial "a" keeps its lower case: 49*123456789 + 1*235678901.
             Repositorio("[Win32_LogicalDisk]", "VolumeSerialNumber=a", "[Win32_DiskDrive]", "SerialNumber=1");
             Assert.Equal("5061562", new Identifica().Valor());
+            // The product's identifying number "b" keeps its lower case: 50*123456789 + 1*235678901.
+            Repositorio("[Win32_ComputerSystemProduct]", "IdentifyingNumber=b", "[Win32_DiskDrive]", "SerialNumber=1");
+            Assert.Equal("8518351", new Identifica().Valor());
         }
 
         [Fact]
