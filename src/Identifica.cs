@@ -8,14 +8,14 @@ namespace IdentificacaoDigital
     {
         /// <summary>
         /// Returns the property from the last instance where it is non-null. Returns null when no
-        /// instance has it or Campo is outside 0 to 3. Foqui goes straight into the WQL class name.
+        /// instance has it or Campo is outside 0 to 3. Classe goes straight into the WQL class name.
         /// </summary>
-        public string Varrer(string Foqui, int Campo)
+        public string Varrer(string Classe, int Campo)
         {
             string CampoDesejado = null;
             switch (Campo.ToString()) {
             case "0":
-                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Foqui).Get()) {
+                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Classe).Get()) {
                     if (mObject["MediaType"] != null) {
                         CampoDesejado = mObject["MediaType"].ToString();
                     }
@@ -23,7 +23,7 @@ namespace IdentificacaoDigital
 
                 break;
             case "1":
-                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Foqui).Get()) {
+                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Classe).Get()) {
                     if (mObject["VolumeSerialNumber"] != null) {
                         CampoDesejado = mObject["VolumeSerialNumber"].ToString();
                     }
@@ -31,7 +31,7 @@ namespace IdentificacaoDigital
 
                 break;
             case "2":
-                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Foqui).Get()) {
+                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Classe).Get()) {
                     if (mObject["IdentifyingNumber"] != null) {
                         CampoDesejado = mObject["IdentifyingNumber"].ToString();
                     }
@@ -39,7 +39,7 @@ namespace IdentificacaoDigital
 
                 break;
             case "3":
-                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Foqui).Get()) {
+                foreach (ManagementObject mObject in new ManagementObjectSearcher("Select * from " + Classe).Get()) {
                     if (mObject["SerialNumber"] != null) {
                         CampoDesejado = mObject["SerialNumber"].ToString();
                     }
@@ -87,11 +87,11 @@ namespace IdentificacaoDigital
 
                 
                 
-                string XPL = Soma.ToString("0");
+                string Id = Soma.ToString("0");
                 // Keeps the last seven characters, so 594814591 gives "4814591". A shorter total
                 // throws here.
-                XPL = XPL.Substring(XPL.Length - 7);
-                return XPL;
+                Id = Id.Substring(Id.Length - 7);
+                return Id;
             } catch (Exception) {
                 // Ten characters, unlike a normal seven.
                 return "0000000000";
