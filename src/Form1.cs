@@ -18,7 +18,7 @@ namespace IdentificacaoDigital {
             // starts.
             tmID.Enabled = false;
             Identifica a = new Identifica();
-            lblId.Text = a.Valor().ToString();
+            lblId.Text = a.Valor();
             Clipboard.SetText(lblId.Text);
         }
     }

@@ -55,12 +55,11 @@ namespace IdentificacaoDigital
         }
         public String Valor()
         {
-            double[] Suporta = 
+            long[] Suporta = 
             {
                 123456789, 235678901, 345678912, 456789123, 567891234, 678912345, 789123456, 891234567, 912345678
             };
             int Conta = 0;
-            long Aux = 0;
             long Soma = 0;
 
             try {
@@ -78,11 +77,10 @@ namespace IdentificacaoDigital
                         Conta = 0;
                     }
                     long Valor = Convert.ToInt64(Entrada) - 48;
-                    long Chave = (long)Suporta[Conta];
+                    long Chave = Suporta[Conta];
                     
                     Conta++;
-                    Aux = Valor * Chave;
-                    Soma += Aux;
+                    Soma += Valor * Chave;
                 }
 
                 
