@@ -55,7 +55,7 @@ namespace IdentificacaoDigital
         }
         public String Valor()
         {
-            long[] Suporta = 
+            long[] Pesos = 
             {
                 123456789, 235678901, 345678912, 456789123, 567891234, 678912345, 789123456, 891234567, 912345678
             };
@@ -77,7 +77,7 @@ namespace IdentificacaoDigital
                         Conta = 0;
                     }
                     long Valor = Convert.ToInt64(Entrada) - 48;
-                    long Chave = Suporta[Conta];
+                    long Chave = Pesos[Conta];
                     
                     Conta++;
                     Soma += Valor * Chave;
